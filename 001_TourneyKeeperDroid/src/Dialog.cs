@@ -7,8 +7,10 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using TourneyKeeper.Common;
+using TourneyKeeper.Droid;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Dialog))]
 namespace TourneyKeeper.Droid
 {
     /// <summary>
