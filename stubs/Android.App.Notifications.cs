@@ -1,5 +1,6 @@
 // Stand-in for Android's notifications (Android.App): the NotificationManager keeps the notifications
-// showing, one per id, and, as Android 8 and later do, shows none posted on a channel it was not given.
+// showing, one per id, refuses one without a small icon, and, as Android 8 and later do, shows none
+// posted on a channel it was not given.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,9 +38,13 @@ namespace Android.App
 
         public void Notify(int id, Notification notification)
         {
+            if (notification.SmallIcon == 0)
+            {
+                throw new ArgumentException("Invalid notification (no valid small icon)");
+            }
             lock (showing)
             {
-                if (notification.ChannelId == null || !channels.Contains(notification.ChannelId))
+                if (!channels.Contains(notification.ChannelId))
                 {
                     Console.WriteLine("E/NotificationService: No Channel found for channelId=" + notification.ChannelId);
                     return;
