@@ -66,6 +66,9 @@ namespace Android.App
         internal static AlertDialog Showing;
 
         readonly Dictionary<int, Button> buttons = new Dictionary<int, Button>();
+        bool cancelable = true;
+
+        public event EventHandler CancelEvent;
 
         public string Title { get; private set; }
         public string Message { get; private set; }
@@ -80,6 +83,21 @@ namespace Android.App
             }
         }
 
+        public void Cancel()
+        {
+            CancelEvent?.Invoke(this, EventArgs.Empty);
+            Dismiss();
+        }
+
+        // The back key, or a tap outside the dialog, cancels it only when it is cancelable.
+        public void OnBackPressed()
+        {
+            if (cancelable)
+            {
+                Cancel();
+            }
+        }
+
         public class Builder
         {
             readonly AlertDialog dialog = new AlertDialog();
@@ -88,11 +106,11 @@ namespace Android.App
             {
             }
 
-            // The stand-in draws nothing and has no back key to cancel with: icon and cancelable are not kept.
+            // The stand-in draws nothing: the icon is not kept.
             public Builder SetIconAttribute(int attrId) => this;
             public Builder SetTitle(string title) { dialog.Title = title; return this; }
             public Builder SetMessage(string message) { dialog.Message = message; return this; }
-            public Builder SetCancelable(bool cancelable) => this;
+            public Builder SetCancelable(bool cancelable) { dialog.cancelable = cancelable; return this; }
             public Builder SetPositiveButton(string text, EventHandler handler) => SetButton(DialogButtonType.Positive, text, handler);
             public Builder SetNegativeButton(string text, EventHandler handler) => SetButton(DialogButtonType.Negative, text, handler);
             public Builder SetNeutralButton(string text, EventHandler handler) => SetButton(DialogButtonType.Neutral, text, handler);

@@ -66,6 +66,12 @@ namespace TourneyKeeper.Tests
             Assert.Equal(new[] { "OK" }, ShownButtons(dialog));
             dialog.GetButton((int)DialogButtonType.Positive).PerformClick();
             Assert.Equal(MessageResult.OK, await answer);
+
+            answer = dialogs.ShowDialog("Leave", "Leave the tournament?", SetCancelable: true, PositiveButton: MessageResult.Yes);
+            Phone.ShowingDialog().OnBackPressed();
+            Assert.Same(answer, await Task.WhenAny(answer, Task.Delay(TimeSpan.FromSeconds(5))));
+            Assert.Equal(MessageResult.Cancel, await answer);
+            Assert.Null(Phone.ShowingDialog());
         }
 
         [Fact]

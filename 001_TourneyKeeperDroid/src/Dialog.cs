@@ -15,7 +15,7 @@ namespace TourneyKeeper.Droid
 {
     /// <summary>
     /// Shows an AlertDialog and returns a task that completes with the MessageResult of the tapped
-    /// button.
+    /// button, or Cancel when the dialog is cancelled.
     /// </summary>
     public class Dialog : IDialog
     {
@@ -60,7 +60,11 @@ namespace TourneyKeeper.Droid
             // Posted to the UI thread so ShowDialog may be called from any thread.
             Device.BeginInvokeOnMainThread(() =>
             {
-                builder.Show();
+                // Back, or a tap outside a cancelable dialog, answers Cancel.
+                builder.Show().CancelEvent += delegate
+                {
+                    tcs.SetResult(MessageResult.Cancel);
+                };
             });
 
 
