@@ -26,8 +26,7 @@ namespace TourneyKeeper.Droid
             base.OnResume();
 
             // Startup runs off the UI thread.
-            Task startupWork = new Task(() => { Startup(); });
-            startupWork.Start();
+            new Task(() => { Startup(); }).Start();
 
         }
 

@@ -16,9 +16,7 @@ namespace TourneyKeeper.Droid
             Android.Util.Log.Debug("OnMessageReceived", "From: " + message.From);
             Android.Util.Log.Debug("OnMessageReceived", "Notification Message Body: " + message.GetNotification().Body);
 
-            Notifier n = new Notifier();
-
-            n.Notify(message.GetNotification().Title, message.GetNotification().Body);
+            new Notifier().Notify(message.GetNotification().Title, message.GetNotification().Body);
         }
 
     }

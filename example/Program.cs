@@ -29,7 +29,7 @@ namespace TourneyKeeper.Example
             }
             string title = args[0], body = args[1], token = args[2];
 
-            // 1. The phone launches the app.
+            // The phone launches the app.
             Phone.Launch(typeof(MainActivity).Assembly);
             if (!SpinWait.SpinUntil(() => MainActivity.Main != null, TimeSpan.FromSeconds(10)))
             {
@@ -37,7 +37,7 @@ namespace TourneyKeeper.Example
                 return 1;
             }
 
-            // 2. A push message arrives.
+            // A push message arrives.
             FirebaseMessagingService.Deliver(typeof(MainActivity).Assembly, new RemoteMessage("tourneykeeper", title, body));
             NotificationManager notifications = (NotificationManager)Android.App.Application.Context.GetSystemService(Context.NotificationService);
             foreach (Notification notification in notifications.GetActiveNotifications())
@@ -45,7 +45,7 @@ namespace TourneyKeeper.Example
                 Console.WriteLine("Notification on " + notification.ChannelId + ": " + notification.Title + " | " + notification.Text);
             }
 
-            // 3. The shared app asks a question; the user taps No.
+            // The shared app asks a question; the user taps No.
             Task<MessageResult> answer = DependencyService.Get<IDialog>().ShowDialog(title, body, PositiveButton: MessageResult.Yes, NegativeButton: MessageResult.No);
             AlertDialog dialog = Phone.ShowingDialog();
             string[] shown = new[] { DialogButtonType.Positive, DialogButtonType.Negative, DialogButtonType.Neutral }
@@ -54,7 +54,7 @@ namespace TourneyKeeper.Example
             dialog.GetButton((int)DialogButtonType.Negative).PerformClick();
             Console.WriteLine("Dialog result: " + answer.Result);
 
-            // 4. The shared app keeps the login token in a local file.
+            // The shared app keeps the login token in a local file.
             ISaveAndLoad files = DependencyService.Get<ISaveAndLoad>();
             files.SaveText(TokenFile, token);
             Console.WriteLine("Loaded token: " + new VerifyLoginDTO { Token = files.LoadText(TokenFile) }.Describe());
